@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Windows.Forms;
 
-using VeldazoV7Reports;
-
 using Veldazo;
 using Veldazo.Utilities;
 
@@ -164,8 +162,8 @@ namespace Veldazo
                     throw new Exception("Your New Passwords were not an exact match. Please Re-enter both");
                 }
 
-                Guid tradeOid = ClientApplicationManager.Instance.AccountOid;
-                Guid userOid = ClientApplicationManager.Instance.UserOid;
+                int tradeOid = ClientApplicationManager.Instance.AccountOid;
+                int userOid = ClientApplicationManager.Instance.UserOid;
 
                 TradeDesktopService tService = ClientApplicationManager.Instance.Factory.GetTradeDesktopService();
 

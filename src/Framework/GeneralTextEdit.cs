@@ -1,0 +1,8 @@
+using System.Windows.Forms;
+
+namespace Veldazo
+{
+    public class GeneralTextEdit : TextBox
+    {
+    }
+}

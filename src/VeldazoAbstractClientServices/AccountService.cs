@@ -1,0 +1,9 @@
+using System.Data;
+
+namespace Veldazo
+{
+    public interface AccountService
+    {
+        DataSet GetAccountDataSet(int accountOid);
+    }
+}
