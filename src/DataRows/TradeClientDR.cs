@@ -17,8 +17,8 @@ namespace Veldazo
             new DBColumnDefinition("HomePhone", typeof(string)),
             new DBColumnDefinition("MobilePhone", typeof(string)),
             new DBColumnDefinition("EmailAddress", typeof(string)),
-            new DBColumnDefinition("InvoiceDiscount", typeof(decimal)),
-            new DBColumnDefinition("InvoiceMarkup", typeof(decimal)),
+            new DBColumnDefinition("InvoiceDiscount", typeof(decimal), 0M),
+            new DBColumnDefinition("InvoiceMarkup", typeof(decimal), 0M),
             new DBColumnDefinition("InternalNotes", typeof(string))
         };
 

@@ -22,7 +22,7 @@ namespace Veldazo
             new DBColumnDefinition("ClientOrderNo", typeof(string)),
             new DBColumnDefinition("ClientNotes", typeof(string)),
             new DBColumnDefinition("InternalNotes", typeof(string)),
-            new DBColumnDefinition("OutstandingAmount", typeof(decimal))
+            new DBColumnDefinition("OutstandingAmount", typeof(decimal), 0M)
         };
 
         public TradeInvoiceDR(DataSet dataSet)

@@ -12,10 +12,10 @@ namespace Veldazo
             new DBColumnDefinition("Code", typeof(string)),
             new DBColumnDefinition("Description", typeof(string)),
             new DBColumnDefinition("UnitDescription", typeof(string)),
-            new DBColumnDefinition("Quantity", typeof(decimal)),
-            new DBColumnDefinition("CostPrice", typeof(decimal)),
-            new DBColumnDefinition("Price", typeof(decimal)),
-            new DBColumnDefinition("DiscountPercent", typeof(decimal)),
+            new DBColumnDefinition("Quantity", typeof(decimal), 0M),
+            new DBColumnDefinition("CostPrice", typeof(decimal), 0M),
+            new DBColumnDefinition("Price", typeof(decimal), 0M),
+            new DBColumnDefinition("DiscountPercent", typeof(decimal), 0M),
             new DBColumnDefinition("Tax", typeof(int)),
             new DBColumnDefinition("ClientNotes", typeof(string))
         };

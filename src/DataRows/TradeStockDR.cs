@@ -11,8 +11,8 @@ namespace Veldazo
             new DBColumnDefinition("Code", typeof(string)),
             new DBColumnDefinition("Description", typeof(string)),
             new DBColumnDefinition("UnitDescription", typeof(string)),
-            new DBColumnDefinition("CostPrice", typeof(decimal)),
-            new DBColumnDefinition("SellingPrice", typeof(decimal))
+            new DBColumnDefinition("CostPrice", typeof(decimal), 0M),
+            new DBColumnDefinition("SellingPrice", typeof(decimal), 0M)
         };
 
         public TradeStockDR(DataRow row)

@@ -4,17 +4,19 @@ using System.Data;
 namespace Veldazo
 {
     /// <summary>
-    /// A column of a table that a data row class creates for a new record.
+    /// A column of a table that a data row class creates for a new record, with the value a new record starts with.
     /// </summary>
     public class DBColumnDefinition
     {
         public string Name;
         public Type Type;
+        public object DefaultValue;
 
-        public DBColumnDefinition(string name, Type type)
+        public DBColumnDefinition(string name, Type type, object defaultValue = null)
         {
             this.Name = name;
             this.Type = type;
+            this.DefaultValue = defaultValue;
         }
     }
 
@@ -59,7 +61,12 @@ namespace Veldazo
         {
             foreach (DBColumnDefinition definition in columnDefinitions)
             {
-                table.Columns.Add(definition.Name, definition.Type);
+                DataColumn column = table.Columns.Add(definition.Name, definition.Type);
+
+                if (definition.DefaultValue != null)
+                {
+                    column.DefaultValue = definition.DefaultValue;
+                }
             }
         }
     }

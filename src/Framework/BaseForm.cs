@@ -50,14 +50,16 @@ namespace Veldazo
         }
 
         /// <summary>
-        /// Puts Cancel in the bottom right corner above the status strip and Accept beside it.
+        /// Puts Cancel in the bottom right corner, on the status strip's line, and Accept beside it.
         /// </summary>
         public void MoveCancelAndAcceptButton()
         {
-            int top = this.statusStrip1.Top - this.button_Cancel.Height - 4;
+            int top = this.ClientSize.Height - this.button_Cancel.Height;
 
             this.button_Cancel.Location = new System.Drawing.Point(this.ClientSize.Width - this.button_Cancel.Width - 6, top);
             this.button_Accept.Location = new System.Drawing.Point(this.button_Cancel.Left - this.button_Accept.Width - 6, top);
+            this.button_Cancel.BringToFront();
+            this.button_Accept.BringToFront();
         }
 
         public static void DisplayException(Exception exception)
@@ -66,11 +68,11 @@ namespace Veldazo
         }
 
         /// <summary>
-        /// Validates the control being edited, so that its value reaches its binding, then accepts.
+        /// Validates the form's controls, so that what was typed reaches their bindings, then accepts.
         /// </summary>
         protected void AcceptForm()
         {
-            Validate();
+            ValidateChildren();
 
             if (HandleAccept())
             {
@@ -80,7 +82,7 @@ namespace Veldazo
 
         protected void CancelForm()
         {
-            Validate();
+            ValidateChildren();
 
             if (HandleCancel())
             {

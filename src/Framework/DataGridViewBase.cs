@@ -37,6 +37,12 @@ namespace Veldazo
         public static DataRow GetHighlightedDataRowFromDataGridView(DataGridView dataGridView)
         {
             DataGridViewRow gridRow = dataGridView.CurrentRow;
+
+            if (gridRow == null && dataGridView.SelectedRows.Count > 0)
+            {
+                gridRow = dataGridView.SelectedRows[0];
+            }
+
             DataRowView dataRowView = gridRow == null ? null : gridRow.DataBoundItem as DataRowView;
 
             if (dataRowView == null)

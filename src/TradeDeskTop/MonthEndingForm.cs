@@ -49,6 +49,7 @@ namespace VeldazoClient
             // 
             // dateTimePicker_MonthEnding
             // 
+            this.dateTimePicker_MonthEnding.Format = System.Windows.Forms.DateTimePickerFormat.Short;
             this.dateTimePicker_MonthEnding.Location = new System.Drawing.Point(118, 12);
             this.dateTimePicker_MonthEnding.Name = "dateTimePicker_MonthEnding";
             this.dateTimePicker_MonthEnding.Size = new System.Drawing.Size(158, 20);

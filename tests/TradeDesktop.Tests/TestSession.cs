@@ -15,13 +15,14 @@ namespace Veldazo.Tests
     public static class TestSession
     {
         public static readonly string Site = Environment.GetEnvironmentVariable("VELDAZO_SITE") ?? "http://127.0.0.1:8085";
+        public static readonly string Database = Environment.GetEnvironmentVariable("VELDAZO_DATABASE") ?? "";
 
         public static void LoginAs(string userCode, string password)
         {
             WSServiceFactory factory = new WSServiceFactory();
             factory.SetURLFromHostSite(Site);
             ClientApplicationManager.Instance.Factory = factory;
-            ClientApplicationManager.Instance.Login(userCode, HelperSecurity.Encrypt(password), "", "", "", "");
+            ClientApplicationManager.Instance.Login(userCode, HelperSecurity.Encrypt(password), "", "", "", Database);
         }
 
         public static DataTable Query(string sql)
