@@ -29,6 +29,7 @@ namespace VeldazoServer
     internal class Services
     {
         private static readonly Dictionary<string, Session> Sessions = new Dictionary<string, Session>();
+        private static readonly Dictionary<string, string> SchemaNames = ReadSchemaNames();
 
         private readonly Session session;
         private readonly NpgsqlConnection connection;
@@ -731,6 +732,8 @@ namespace VeldazoServer
             {
                 foreach (DataColumn column in filled.Columns)
                 {
+                    column.ColumnName = NameAsWritten(column.ColumnName, sql);
+
                     if (column.DataType == typeof(DateTime))
                     {
                         column.DateTimeMode = DataSetDateTime.Unspecified;
@@ -739,6 +742,36 @@ namespace VeldazoServer
             }
 
             return dataSet;
+        }
+
+        /// <summary>
+        /// PostgreSQL gives column names in lower case; the client gets them as the SQL or schema.sql writes them,
+        /// as the real site's database gives them.
+        /// </summary>
+        private static string NameAsWritten(string name, string sql)
+        {
+            Match written = Regex.Match(sql, @"\b" + Regex.Escape(name) + @"\b", RegexOptions.IgnoreCase);
+            string schemaName;
+
+            if (written.Success)
+            {
+                return written.Value;
+            }
+
+            return SchemaNames.TryGetValue(name, out schemaName) ? schemaName : name;
+        }
+
+        private static Dictionary<string, string> ReadSchemaNames()
+        {
+            Dictionary<string, string> names = new Dictionary<string, string>(StringComparer.OrdinalIgnoreCase);
+            string schema = File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "schema.sql"));
+
+            foreach (Match column in Regex.Matches(schema, @"^\s+(\w+) (serial|integer|text|numeric|boolean|timestamp)\b", RegexOptions.Multiline))
+            {
+                names[column.Groups[1].Value] = column.Groups[1].Value;
+            }
+
+            return names;
         }
 
         private object Scalar(string sql, params object[] parameters)
