@@ -29,12 +29,35 @@ namespace Veldazo
             this.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
         }
 
+        /// <summary>
+        /// Raises SelectionChanged only when a row is highlighted: binding a data source raises it first with none.
+        /// </summary>
+        protected override void OnSelectionChanged(EventArgs e)
+        {
+            if (HighlightedDataRowView(this) != null)
+            {
+                base.OnSelectionChanged(e);
+            }
+        }
+
         public DataRow GetHighlightedDataRowFromDataGridView()
         {
             return GetHighlightedDataRowFromDataGridView(this);
         }
 
         public static DataRow GetHighlightedDataRowFromDataGridView(DataGridView dataGridView)
+        {
+            DataRowView dataRowView = HighlightedDataRowView(dataGridView);
+
+            if (dataRowView == null)
+            {
+                throw new Exception("No row is highlighted");
+            }
+
+            return dataRowView.Row;
+        }
+
+        private static DataRowView HighlightedDataRowView(DataGridView dataGridView)
         {
             DataGridViewRow gridRow = dataGridView.CurrentRow;
 
@@ -43,14 +66,7 @@ namespace Veldazo
                 gridRow = dataGridView.SelectedRows[0];
             }
 
-            DataRowView dataRowView = gridRow == null ? null : gridRow.DataBoundItem as DataRowView;
-
-            if (dataRowView == null)
-            {
-                throw new Exception("No row is highlighted");
-            }
-
-            return dataRowView.Row;
+            return gridRow == null ? null : gridRow.DataBoundItem as DataRowView;
         }
 
         public void SetRowVisibleInDataGridView(DataRow dataRow)

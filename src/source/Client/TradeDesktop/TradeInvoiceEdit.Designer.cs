@@ -223,7 +223,6 @@ namespace Veldazo
             this.Column4,
             this.Column5,
             this.Column6});
-            this.dataGridViewBase_Lines.DataSource = this.bindingSource_Lines;
             this.dataGridViewBase_Lines.Location = new System.Drawing.Point(0, 118);
             this.dataGridViewBase_Lines.Name = "dataGridViewBase_Lines";
             this.dataGridViewBase_Lines.Size = new System.Drawing.Size(792, 340);

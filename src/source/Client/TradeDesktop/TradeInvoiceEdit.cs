@@ -30,10 +30,18 @@ namespace Veldazo
             DataSet accountDataSet = rService.GetReceivableAccountDataSet(false, ClientApplicationManager.Instance.AccountOid, false, false);
             accountTaxOid = new ReceivableAccountDR(accountDataSet).TradeTax;
 
+            TradeInvoiceDR invoiceDR = new TradeInvoiceDR(DataSet);
+
+            // A new invoice falls due on its invoice date until the due date is set: the date picker needs a date.
+            if (invoiceDR.Row.IsNull("DueDate"))
+            {
+                invoiceDR.Row["DueDate"] = invoiceDR.InvoiceDate;
+            }
+
             bindingSource_Invoice.DataSource = DataSet.Tables["TradeInvoice"];
             bindingSource_Lines.DataSource = DataSet.Tables["TradeInvoiceLine"];
+            dataGridViewBase_Lines.DataSource = bindingSource_Lines;
 
-            TradeInvoiceDR invoiceDR = new TradeInvoiceDR(DataSet);
             switchEdit_Complete.Checked = invoiceDR.Status == enumTradeInvoiceStatus.Complete;
 
             if (invoiceDR.TradeClient != 0)
