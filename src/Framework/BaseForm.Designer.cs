@@ -37,6 +37,7 @@ namespace Veldazo
             // 
             // statusStrip1
             // 
+            this.statusStrip1.AutoSize = false;
             this.statusStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.toolStripStatusLabel_Status});
             this.statusStrip1.Location = new System.Drawing.Point(0, 351);
