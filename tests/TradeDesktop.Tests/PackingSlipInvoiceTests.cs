@@ -144,6 +144,27 @@ namespace Veldazo.Tests
         }
 
         [Fact]
+        public void AccountWithoutATaxIsToldToAskItsWholesaler()
+        {
+            ReceivableService rService = ClientApplicationManager.Instance.Factory.GetReceivableService();
+            DataSet account = rService.GetReceivableAccountDataSet(false, ClientApplicationManager.Instance.AccountOid, false, false);
+            object tax = account.Tables["ReceivableAccount"].Rows[0]["TradeTax"];
+            account.Tables["ReceivableAccount"].Rows[0]["TradeTax"] = DBNull.Value;
+            account = rService.SetReceivableAccountDataSet(false, account);
+
+            try
+            {
+                Exception refused = Assert.Throws<Exception>(() => new AssignPackingSlipLineForm());
+                Assert.StartsWith("Your Tax details have not been set up.", refused.Message);
+            }
+            finally
+            {
+                account.Tables["ReceivableAccount"].Rows[0]["TradeTax"] = tax;
+                rService.SetReceivableAccountDataSet(false, account);
+            }
+        }
+
+        [Fact]
         public void SupplierLookupFindsByCodeAlternateCodeBarcodeAndStartOfCodeElseBrowses()
         {
             TradeInvoiceEdit invoiceEdit = new TradeInvoiceEdit();
