@@ -611,7 +611,7 @@ namespace VeldazoServer
 
             if (withHeader)
             {
-                text.Append(string.Join(",", table.Columns.Cast<DataColumn>().Select(c => CsvField(HeaderName(c.ColumnName))))).Append("\r\n");
+                text.Append(string.Join(",", table.Columns.Cast<DataColumn>().Select(c => CsvField(c.ColumnName)))).Append("\r\n");
             }
 
             foreach (DataRow row in table.Rows)
@@ -623,13 +623,6 @@ namespace VeldazoServer
             File.WriteAllText(Path.Combine(Program.ExportFolder, name), text.ToString(), new UTF8Encoding(false));
 
             return name;
-        }
-
-        private static string HeaderName(string columnName)
-        {
-            string[] names = { "Code", "PowerbaseCode", "FullDescription", "UnitDescription", "StockTypeCode", "SellingPrice", "YourPrice", "Description" };
-
-            return names.FirstOrDefault(n => string.Equals(n, columnName, StringComparison.OrdinalIgnoreCase)) ?? columnName;
         }
 
         private static string CsvField(string value)
