@@ -68,13 +68,12 @@ namespace Veldazo
         }
 
         /// <summary>
-        /// Validates the form's controls, so that what was typed reaches their bindings, then accepts.
+        /// Validates the form's controls, so that what was typed reaches their bindings, then accepts
+        /// when every control holds a valid value.
         /// </summary>
         protected void AcceptForm()
         {
-            ValidateChildren();
-
-            if (HandleAccept())
+            if (ValidateChildren() && HandleAccept())
             {
                 Close();
             }

@@ -38,12 +38,18 @@ namespace Veldazo.Tests
             Assert.Equal("Count: 1", browse.StatusStripText);
             Assert.NotNull(GridRow(grid, "LABOUR"));
 
+            object stockCount = TestSession.Scalar("SELECT count(*) FROM TradeStock");
             browse.HandleAdd();
             TradeStockEdit addForm = TestSession.OpenForm<TradeStockEdit>();
             TestSession.Field<UpperCaseEdit>(addForm, "upperCaseEdit_Code").Text = "FAN";
             TestSession.Field<GeneralTextEdit>(addForm, "generalTextEdit_Description").Text = "Ceiling fan install";
+            TestSession.Field<GeneralTextEdit>(addForm, "generalTextEdit_SellingPrice").Text = "12,5x";
+            TestSession.Call(addForm, "AcceptForm");
+            Assert.False(addForm.IsDisposed);
+            Assert.Equal(stockCount, TestSession.Scalar("SELECT count(*) FROM TradeStock"));
             TestSession.Field<GeneralTextEdit>(addForm, "generalTextEdit_SellingPrice").Text = "120.5";
             TestSession.Call(addForm, "AcceptForm");
+            Assert.True(addForm.IsDisposed);
 
             DataRow added = GridRow(grid, "FAN");
             Assert.Equal(120.5M, HelperObject.ObjectToDecimal(added["SellingPrice"]));
