@@ -8,7 +8,8 @@ namespace Veldazo.Utilities
     {
         /// <summary>
         /// Lists what has changed in the data set since it was loaded: new and deleted rows, and each
-        /// column whose value differs from the one loaded. Empty when nothing has changed.
+        /// column whose value differs from the one loaded (a NULL that a bound box wrote back as "" is
+        /// unchanged). Empty when nothing has changed.
         /// </summary>
         public static string GetMemberChangedDetails(DataSet dataSet)
         {
@@ -33,7 +34,7 @@ namespace Veldazo.Utilities
                             object original = row[column, DataRowVersion.Original];
                             object current = row[column, DataRowVersion.Current];
 
-                            if (!Equals(original, current))
+                            if (!Equals(original, current) && !(original is DBNull && Equals(current, "")))
                             {
                                 details.AppendLine(table.TableName + " " + column.ColumnName + " : '" + original + "' changed to '" + current + "'");
                             }
