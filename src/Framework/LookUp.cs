@@ -113,9 +113,17 @@ namespace Veldazo
             }
         }
 
+        /// <summary>
+        /// The browse was cancelled: the box shows again the record still chosen, or stays empty where none is.
+        /// </summary>
         public void BrowseCancelCallback(object callbackObject)
         {
             this.InHandleBrowse = false;
+
+            if (!this.IsDisposed)
+            {
+                this.Value = this.value;
+            }
         }
 
         /// <summary>

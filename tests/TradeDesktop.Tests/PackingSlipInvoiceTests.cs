@@ -144,6 +144,25 @@ namespace Veldazo.Tests
         }
 
         [Fact]
+        public void UnchangedInvoiceHasNoChangesToSaveAndARealChangeIsListedAlone()
+        {
+            TradeInvoiceEdit invoiceEdit = new TradeInvoiceEdit();
+            int oid = HelperObject.ObjectToInt(TestSession.Scalar("SELECT Oid FROM TradeInvoice WHERE Code = '1000'"));
+            invoiceEdit.DataSet = ClientApplicationManager.Instance.Factory.GetTradeDesktopService().GetTradeInvoiceDataSet(false, oid);
+            TestSession.Open(invoiceEdit);
+            Func<string> changes = () =>
+            {
+                invoiceEdit.ValidateChildren();
+                TestSession.Call(invoiceEdit, "EndEdits");
+                return Veldazo.Utilities.HelperDataSet.GetMemberChangedDetails(invoiceEdit.DataSet);
+            };
+
+            Assert.Equal("", changes());
+            TestSession.Field<GeneralTextEdit>(invoiceEdit, "generalTextEdit_ClientOrderNo").Text = "PO-77";
+            Assert.Equal("TradeInvoice ClientOrderNo : '' changed to 'PO-77'", changes());
+        }
+
+        [Fact]
         public void AccountWithoutATaxIsToldToAskItsWholesaler()
         {
             ReceivableService rService = ClientApplicationManager.Instance.Factory.GetReceivableService();
@@ -186,6 +205,12 @@ namespace Veldazo.Tests
             Assert.Equal("CAB2.5TPS", find("TPS25"));
             Assert.Equal("LED10W", find("9400001300105"));
             Assert.Equal("RCD40A", find("RCD"));
+
+            textEditCode.Text = "ZZNOPE";
+            lookup.HandleLeaveWhenTextChanged();
+            TestSession.Call(TestSession.OpenForm<TradeStockSupplierBrowse>(), "CancelForm");
+            Assert.Equal("RCD40A", HelperObject.ObjectToString(TestSession.Scalar("SELECT Code FROM Stock WHERE Oid = " + lookup.Value)));
+            Assert.StartsWith("RCD40A ", textEditCode.Text);
 
             textEditCode.Text = "LED";
             lookup.HandleLeaveWhenTextChanged();
