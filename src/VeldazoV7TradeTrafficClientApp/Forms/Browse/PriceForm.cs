@@ -113,7 +113,7 @@ namespace Veldazo
             }
             After = DateTime.Now;
             Span = After - Before;
-            this.DisplayProgress("Request Complete.  The Server prepared the download file in " + Span.Seconds.ToString() + " Seconds");
+            this.DisplayProgress("Request Complete.  The Server prepared the download file in " + ((int)Span.TotalSeconds).ToString() + " Seconds");
             return fileName;
         }
 
@@ -149,7 +149,7 @@ namespace Veldazo
                 Uri UriTarget = new Uri(webUri);
                 base.Invoke(new UpdateProgessCallback(this.UpdateProgress),0,0, "(waiting 1 second) Preparing to get " + webUri);
                 WebDownloadRequest = (HttpWebRequest)HttpWebRequest.Create(UriTarget);
-                WebDownloadRequest.Timeout = 1000;                  
+                WebDownloadRequest.Timeout = 100000;                  
                 WebDownloadRequest.KeepAlive = true;
                 WebDownloadRequest.UserAgent = "Veldazo Trade Desktop Client";
                 WebDownloadRequest.Credentials = System.Net.CredentialCache.DefaultCredentials;
@@ -168,7 +168,10 @@ namespace Veldazo
                         Message  = Message + "Internet is slow or web site is too busy";
                     }
                     if (ex.Response != null)
-                        Message = Message + " " + ex.Response.ToString();
+                    {
+                        Message = Message + " " + ((HttpWebResponse)ex.Response).StatusDescription;
+                        ex.Response.Close();
+                    }
                     throw new Exception(Message);
                 }
                 catch(Exception ex)
@@ -358,11 +361,15 @@ namespace Veldazo
                 this.Refresh();
                 WebFileName = tService.TradeGetStockTypeASC();
                 TimeSpan Lapsed = DateTime.Now - Before;
-                this.DisplayProgress("Server Has Prepared Stock Type File " + Lapsed.Seconds.ToString() + " Seconds");
+                this.DisplayProgress("Server Has Prepared Stock Type File " + ((int)Lapsed.TotalSeconds).ToString() + " Seconds");
                 DoDownload(WebFileName, SttPath);
+                if (!String.IsNullOrEmpty(ErrorMessage))
+                    return;
                 this.DisplayProgress("Creating " + StkPath);
                 WebStkFileName = PrepareStockFile("ASC", false);
                 DoDownload(WebStkFileName, StkPath);
+                if (!String.IsNullOrEmpty(ErrorMessage))
+                    return;
                 this.DisplayProgress("Finished Downloading " + SttPath + "," + StkPath + ": From Veldazo choose the A:Import button to update Prices and Stock Types");
             }
 
