@@ -27,7 +27,7 @@ namespace Veldazo
 
             if (!site.Contains("://"))
             {
-                site = "http://" + site;
+                site = "https://" + site;
             }
 
             this.serviceUrl = site + "/VeldazoService";

@@ -1,4 +1,5 @@
 using System;
+using System.Net;
 using VeldazoClient;
 using Xunit;
 
@@ -24,6 +25,12 @@ namespace Veldazo.Tests
 
             Exception refused = Assert.Throws<Exception>(() => TestSession.LoginAs("DEMO", "wrong"));
             Assert.Equal("Invalid User ID or Password", refused.Message);
+
+            // A site typed without a scheme is reached over HTTPS, which the plain HTTP stand-in server does not answer.
+            WSServiceFactory factory = new WSServiceFactory();
+            factory.SetURLFromHostSite(new Uri(TestSession.Site).Authority);
+            manager.Factory = factory;
+            Assert.Throws<WebException>(() => manager.Login("DEMO", HelperSecurity.Encrypt("demo"), "", "", "", TestSession.Database));
         }
 
         [Fact]
