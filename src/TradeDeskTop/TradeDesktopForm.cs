@@ -70,13 +70,14 @@ namespace VeldazoClient
         {
             try
             {
-                MonthEndingForm monthEndingForm = new MonthEndingForm();
-
-                if (monthEndingForm.ShowDialog(this) == DialogResult.OK)
+                using (MonthEndingForm monthEndingForm = new MonthEndingForm())
                 {
-                    TradeTrialBalanceReport report = new TradeTrialBalanceReport();
-                    report.Init(ClientApplicationManager.Instance.AccountOid, monthEndingForm.MonthEnding);
-                    report.ShowPreview();
+                    if (monthEndingForm.ShowDialog(this) == DialogResult.OK)
+                    {
+                        TradeTrialBalanceReport report = new TradeTrialBalanceReport();
+                        report.Init(ClientApplicationManager.Instance.AccountOid, monthEndingForm.MonthEnding);
+                        report.ShowPreview();
+                    }
                 }
             }
             catch (Exception ex)

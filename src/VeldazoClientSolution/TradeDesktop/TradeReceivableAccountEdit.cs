@@ -119,7 +119,9 @@ namespace Veldazo
             {
                 Program.DeleteRememberMeDetails();
 
-                throw new Exception("The next login will require new access credentials to be entered. Contact your Wholesaler to arrange this.");
+                this.StatusStripText = "The next login will require new access credentials to be entered. Contact your Wholesaler to arrange this.";
+
+                return;
             }
 
             try

@@ -86,7 +86,7 @@ namespace Veldazo
 					INNER JOIN Stock ON Stock.Oid = StockBarcode.Stock 
 					WHERE Stock.ObsoleteDate IS NULL AND Stock.LifeCycle <= {0}
 					AND StockBarcode.Code = @Code',
-					N'@Code nvarchar({1})', @code = N'{2}'",
+					N'@Code nvarchar({1})', @Code = N'{2}'",
                     2, codeSql.Length, codeSql);
 
                 ds = cs.GetDataSetFromSql(exec);

@@ -597,6 +597,7 @@ namespace Veldazo
             {
                 DataTable dataTable = (dataGridViewBase_PackingSlipLine.DataSource as DataTable);
 
+                if (dataTable != null)
                 foreach (DataRow dataRow in dataTable.Rows)
                 {
                     if (HelperObject.ObjectToBool(dataRow["Processed"]))
@@ -609,6 +610,7 @@ namespace Veldazo
             {
                 DataTable dataTable = (dataGridViewBase_Invoice.DataSource as DataTable);
 
+                if (dataTable != null)
                 foreach (DataRow dataRow in dataTable.Rows)
                 {
                     object val = dataRow["InvoiceDataSet"];
