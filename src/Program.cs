@@ -30,7 +30,7 @@ namespace Veldazo
                     DataSet ResultSet = CS.GetDataSetFromSql("SELECT * FROM DatabaseManager");
                     DatabaseManagerDR DBManDR = new DatabaseManagerDR(ResultSet.Tables[0].Rows[0]);
 
-                    if (DBManDR.TradeDesktopVersionNumber > 440)
+                    if (DBManDR.TradeDesktopVersionNumber > TRADE_DESKTOP_VERSION_NUMBER)
                     {
                         string errorMessage = "The Trade Desktop Version you are running is " + TRADE_DESKTOP_VERSION_NUMBER +
                             ".\r\nThere is a more recent version [" + DBManDR.TradeDesktopVersionNumber + "] that must be loaded.\r\n" +

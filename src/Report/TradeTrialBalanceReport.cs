@@ -84,7 +84,7 @@ namespace Veldazo.Report
             strSQL += " SUM(CASE WHEN DueDate < DATEADD(day, -60, " + HelperDate.SqlSafe(monthEnding) + ") THEN outStandingAmount ELSE 0 END) AS OD90Plus, ";
             strSQL += " SUM(CASE WHEN DueDate <= GetDate() THEN outStandingAmount ELSE 0 END) + SUM(CASE WHEN DueDate > GetDate() OR Duedate IS null then outStandingAmount ELSE 0 END) AS ClosingBalance ";
             strSQL += " FROM TradeInvoice INNER JOIN TradeClient ON TradeInvoice.TradeClient = TradeClient.Oid ";
-            strSQL += " WHERE TradeInvoice.Type = 2 AND TradeInvoice.Status = " + 2 + " ";
+            strSQL += " WHERE TradeInvoice.Type = " + (int)enumTradeInvoiceType.Invoice + " AND TradeInvoice.Status = " + (int)enumTradeInvoiceStatus.Complete + " ";
             strSQL += " AND TradeInvoice.ReceivableAccount = " + receivableAccountOid.ToString() + " AND TradeInvoice.OutstandingAmount <> 0 AND TradeInvoice.Active = 1 ";
             strSQL += " AND TradeInvoice.InvoiceDate <= " + HelperDate.SqlSafe(monthEnding);
             strSQL += " GROUP BY TradeClient, TradeClient.Code, TradeClient.Name ";
