@@ -20,7 +20,7 @@ namespace Veldazo
         private DataGridViewTextBoxColumn Column5;
         private DataGridViewTextBoxColumn Column6;
         private DataGridViewTextBoxColumn Column7;
-        private Label StartDatelabel;
+        private Label label_Code;
         private Label label1;
 
         public UpperCaseEdit upperCaseEdit_Code;
@@ -65,7 +65,7 @@ namespace Veldazo
             this.Column5 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column6 = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Column7 = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.StartDatelabel = new System.Windows.Forms.Label();
+            this.label_Code = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.upperCaseEdit_Code = new Veldazo.UpperCaseEdit();
             this.switchEdit_Active = new Veldazo.SwitchEdit();
@@ -155,15 +155,15 @@ namespace Veldazo
             this.Column7.HeaderText = "Internal Notes";
             this.Column7.Name = "Column7";
             // 
-            // StartDatelabel
+            // label_Code
             // 
-            this.StartDatelabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.StartDatelabel.Location = new System.Drawing.Point(12, 376);
-            this.StartDatelabel.Name = "StartDatelabel";
-            this.StartDatelabel.Size = new System.Drawing.Size(100, 21);
-            this.StartDatelabel.TabIndex = 1;
-            this.StartDatelabel.Text = "Code";
-            this.StartDatelabel.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            this.label_Code.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_Code.Location = new System.Drawing.Point(12, 376);
+            this.label_Code.Name = "label_Code";
+            this.label_Code.Size = new System.Drawing.Size(100, 21);
+            this.label_Code.TabIndex = 1;
+            this.label_Code.Text = "Code";
+            this.label_Code.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             // 
             // label1
             // 
@@ -213,13 +213,13 @@ namespace Veldazo
             this.Controls.Add(this.switchEdit_Active);
             this.Controls.Add(this.upperCaseEdit_Code);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.StartDatelabel);
+            this.Controls.Add(this.label_Code);
             this.Controls.Add(this.dataGridViewBase1);
             this.Name = "TradeClientBrowse";
             this.Text = "My Client Browse";
             this.Load += new System.EventHandler(this.TradeClientBrowse_Load);
             this.Controls.SetChildIndex(this.dataGridViewBase1, 0);
-            this.Controls.SetChildIndex(this.StartDatelabel, 0);
+            this.Controls.SetChildIndex(this.label_Code, 0);
             this.Controls.SetChildIndex(this.label1, 0);
             this.Controls.SetChildIndex(this.upperCaseEdit_Code, 0);
             this.Controls.SetChildIndex(this.switchEdit_Active, 0);
@@ -524,12 +524,12 @@ namespace Veldazo
                 DataRow row = dataGridViewBase1.GetHighlightedDataRowFromDataGridView();
                 TradeClientDR data = new TradeClientDR(row);
 
-                int activityOid = data.Oid;
-                DataSet activityDS = tService.GetTradeClientDataSet(true, activityOid);
+                int tradeClientOid = data.Oid;
+                DataSet tradeClientDS = tService.GetTradeClientDataSet(true, tradeClientOid);
 
                 TradeClientEdit newEdit = new TradeClientEdit();
                 newEdit.MdiParent = this.MdiParent;
-                newEdit.DataSet = activityDS;
+                newEdit.DataSet = tradeClientDS;
                 newEdit.AcceptHandler = this.EditCompleteCallback;
                 newEdit.Show();
             }

@@ -23,7 +23,7 @@ namespace Veldazo
             this.bindingSource1 = new System.Windows.Forms.BindingSource(this.components);
             this.textBox_ReceivableAccount_TradeInvoiceFooterMessage = new System.Windows.Forms.TextBox();
             this.label1 = new System.Windows.Forms.Label();
-            this.StartDatelabel = new System.Windows.Forms.Label();
+            this.label_LastInvoiceNo = new System.Windows.Forms.Label();
             this.integerEdit1 = new IntegerEdit();
             this.integerEdit2 = new IntegerEdit();
             this.groupBox_Password = new System.Windows.Forms.GroupBox();
@@ -114,14 +114,14 @@ namespace Veldazo
             this.label1.Text = "Invoice Footer Message";
             this.label1.TextAlign = System.Drawing.ContentAlignment.TopRight;
             // 
-            // StartDatelabel
+            // label_LastInvoiceNo
             // 
-            this.StartDatelabel.Location = new System.Drawing.Point(28, 7);
-            this.StartDatelabel.Name = "StartDatelabel";
-            this.StartDatelabel.Size = new System.Drawing.Size(107, 20);
-            this.StartDatelabel.TabIndex = 0;
-            this.StartDatelabel.Text = "Last Invoice No";
-            this.StartDatelabel.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
+            this.label_LastInvoiceNo.Location = new System.Drawing.Point(28, 7);
+            this.label_LastInvoiceNo.Name = "label_LastInvoiceNo";
+            this.label_LastInvoiceNo.Size = new System.Drawing.Size(107, 20);
+            this.label_LastInvoiceNo.TabIndex = 0;
+            this.label_LastInvoiceNo.Text = "Last Invoice No";
+            this.label_LastInvoiceNo.TextAlign = System.Drawing.ContentAlignment.MiddleRight;
             // 
             // integerEdit1
             // 
@@ -255,13 +255,13 @@ namespace Veldazo
             this.Controls.Add(this.textBox_ReceivableAccount_TradeStatementFooterMessage);
             this.Controls.Add(this.textBox_ReceivableAccount_TradeInvoiceFooterMessage);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.StartDatelabel);
+            this.Controls.Add(this.label_LastInvoiceNo);
             this.Name = "TradeReceivableAccountEdit";
             this.Text = "My Account Details";
             this.Load += new System.EventHandler(this.TradeReceivableAccountEdit_Load_1);
             this.Controls.SetChildIndex(this.button_Accept, 0);
             this.Controls.SetChildIndex(this.button_Cancel, 0);
-            this.Controls.SetChildIndex(this.StartDatelabel, 0);
+            this.Controls.SetChildIndex(this.label_LastInvoiceNo, 0);
             this.Controls.SetChildIndex(this.label1, 0);
             this.Controls.SetChildIndex(this.textBox_ReceivableAccount_TradeInvoiceFooterMessage, 0);
             this.Controls.SetChildIndex(this.textBox_ReceivableAccount_TradeStatementFooterMessage, 0);
@@ -286,7 +286,7 @@ namespace Veldazo
         private System.Windows.Forms.TextBox textBox_ReceivableAccount_TradeStatementFooterMessage;
         private System.Windows.Forms.TextBox textBox_ReceivableAccount_TradeInvoiceFooterMessage;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label StartDatelabel;
+        private System.Windows.Forms.Label label_LastInvoiceNo;
         private IntegerEdit integerEdit1;
         private IntegerEdit integerEdit2;
         private System.Windows.Forms.BindingSource bindingSource1;

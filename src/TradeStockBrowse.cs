@@ -16,7 +16,7 @@ namespace Veldazo
         private System.ComponentModel.IContainer components;
         private DataGridViewBase dataGridViewBase1;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label StartDatelabel;
+        private System.Windows.Forms.Label label_Code;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column1;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column2;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
@@ -49,7 +49,7 @@ namespace Veldazo
             this.upperCaseEdit_Keywords = new Veldazo.UpperCaseEdit();
             this.upperCaseEdit_Code = new Veldazo.UpperCaseEdit();
             this.label1 = new System.Windows.Forms.Label();
-            this.StartDatelabel = new System.Windows.Forms.Label();
+            this.label_Code = new System.Windows.Forms.Label();
             this.label2 = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewBase1)).BeginInit();
             this.SuspendLayout();
@@ -155,15 +155,15 @@ namespace Veldazo
             this.label1.Text = "Keywords";
             this.label1.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             // 
-            // StartDatelabel
+            // label_Code
             // 
-            this.StartDatelabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.StartDatelabel.Location = new System.Drawing.Point(6, 476);
-            this.StartDatelabel.Name = "StartDatelabel";
-            this.StartDatelabel.Size = new System.Drawing.Size(100, 21);
-            this.StartDatelabel.TabIndex = 1;
-            this.StartDatelabel.Text = "Code";
-            this.StartDatelabel.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            this.label_Code.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_Code.Location = new System.Drawing.Point(6, 476);
+            this.label_Code.Name = "label_Code";
+            this.label_Code.Size = new System.Drawing.Size(100, 21);
+            this.label_Code.TabIndex = 1;
+            this.label_Code.Text = "Code";
+            this.label_Code.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             // 
             // label2
             // 
@@ -184,7 +184,7 @@ namespace Veldazo
             this.Controls.Add(this.upperCaseEdit_Keywords);
             this.Controls.Add(this.upperCaseEdit_Code);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.StartDatelabel);
+            this.Controls.Add(this.label_Code);
             this.Controls.Add(this.dataGridViewBase1);
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Name = "TradeStockBrowse";
@@ -195,7 +195,7 @@ namespace Veldazo
             this.Controls.SetChildIndex(this.button_Search, 0);
             this.Controls.SetChildIndex(this.button_Clear, 0);
             this.Controls.SetChildIndex(this.button_Accept, 0);
-            this.Controls.SetChildIndex(this.StartDatelabel, 0);
+            this.Controls.SetChildIndex(this.label_Code, 0);
             this.Controls.SetChildIndex(this.label1, 0);
             this.Controls.SetChildIndex(this.upperCaseEdit_Code, 0);
             this.Controls.SetChildIndex(this.upperCaseEdit_Keywords, 0);
@@ -432,16 +432,16 @@ namespace Veldazo
                 //Determine oid
                 if (editedDs != null && editedDs.Tables[0].Rows.Count > 0)
                 {
-                    Int32 currencyOid = (Int32)editedDs.Tables[0].Rows[0]["Oid"];
+                    Int32 tradeStockOid = (Int32)editedDs.Tables[0].Rows[0]["Oid"];
 
                     //Find dr with oid in browse form dataset
                     foreach (DataRow row in DataTable.Rows)
                     {
                         TradeStockDR dr = new TradeStockDR(row);
 
-                        if (dr.Oid == currencyOid)
+                        if (dr.Oid == tradeStockOid)
                         {
-                            UpdateRowFromSelectQuery(currencyOid, row);
+                            UpdateRowFromSelectQuery(tradeStockOid, row);
                             break;
                         }
                     }

@@ -17,7 +17,7 @@ namespace Veldazo
         private System.Windows.Forms.DataGridViewTextBoxColumn Column3;
         private System.Windows.Forms.DataGridViewTextBoxColumn Column4;
         private System.Windows.Forms.Label label1;
-        private System.Windows.Forms.Label StartDatelabel;
+        private System.Windows.Forms.Label label_Code;
         public GeneralTextEdit generalTextEdit_Keywords;
         public GeneralTextEdit generalTextEdit_Code;
         private DataTable DataTable;
@@ -42,7 +42,7 @@ namespace Veldazo
             this.generalTextEdit_Keywords = new Veldazo.GeneralTextEdit();
             this.generalTextEdit_Code = new Veldazo.GeneralTextEdit();
             this.label1 = new System.Windows.Forms.Label();
-            this.StartDatelabel = new System.Windows.Forms.Label();
+            this.label_Code = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(this.dataGridViewBase1)).BeginInit();
             this.SuspendLayout();
             // 
@@ -133,15 +133,15 @@ namespace Veldazo
             this.label1.Text = "Keywords";
             this.label1.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             // 
-            // StartDatelabel
+            // label_Code
             // 
-            this.StartDatelabel.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
-            this.StartDatelabel.Location = new System.Drawing.Point(6, 476);
-            this.StartDatelabel.Name = "StartDatelabel";
-            this.StartDatelabel.Size = new System.Drawing.Size(100, 21);
-            this.StartDatelabel.TabIndex = 1;
-            this.StartDatelabel.Text = "Code";
-            this.StartDatelabel.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
+            this.label_Code.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left)));
+            this.label_Code.Location = new System.Drawing.Point(6, 476);
+            this.label_Code.Name = "label_Code";
+            this.label_Code.Size = new System.Drawing.Size(100, 21);
+            this.label_Code.TabIndex = 1;
+            this.label_Code.Text = "Code";
+            this.label_Code.TextAlign = System.Drawing.ContentAlignment.BottomLeft;
             // 
             // TradeStockSupplierBrowse
             // 
@@ -151,7 +151,7 @@ namespace Veldazo
             this.Controls.Add(this.generalTextEdit_Keywords);
             this.Controls.Add(this.generalTextEdit_Code);
             this.Controls.Add(this.label1);
-            this.Controls.Add(this.StartDatelabel);
+            this.Controls.Add(this.label_Code);
             this.Controls.Add(this.dataGridViewBase1);
             this.Name = "TradeStockSupplierBrowse";
             this.Text = "Supplier Stock Browse";
@@ -161,7 +161,7 @@ namespace Veldazo
             this.Controls.SetChildIndex(this.button_Search, 0);
             this.Controls.SetChildIndex(this.button_Clear, 0);
             this.Controls.SetChildIndex(this.button_Accept, 0);
-            this.Controls.SetChildIndex(this.StartDatelabel, 0);
+            this.Controls.SetChildIndex(this.label_Code, 0);
             this.Controls.SetChildIndex(this.label1, 0);
             this.Controls.SetChildIndex(this.generalTextEdit_Code, 0);
             this.Controls.SetChildIndex(this.generalTextEdit_Keywords, 0);

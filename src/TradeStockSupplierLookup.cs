@@ -20,11 +20,11 @@ namespace Veldazo
 
             try
             {
-                StockDR tradeStockDR = callbackObject as StockDR;
+                StockDR stockDR = callbackObject as StockDR;
 
-                if (tradeStockDR != null)
+                if (stockDR != null)
                 {
-                    this.Value = tradeStockDR.Oid;
+                    this.Value = stockDR.Oid;
 
                     ChechAndCallHandleSearchThisControlInABrowseWindow();
                 }

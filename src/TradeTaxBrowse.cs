@@ -206,8 +206,8 @@ namespace Veldazo
 
             if (!String.IsNullOrEmpty(upperCaseEdit_Code.Text))
             {
-                String searchPartyString = HelperString.SqlSafe(upperCaseEdit_Code.Text);
-                whereSql = whereSql+ " AND V7Tax.Code like '" + searchPartyString + "%'";
+                String searchCodeString = HelperString.SqlSafe(upperCaseEdit_Code.Text);
+                whereSql = whereSql+ " AND V7Tax.Code like '" + searchCodeString + "%'";
             }
 
             if (!String.IsNullOrEmpty(upperCaseEdit_Keywords.Text))
@@ -284,17 +284,17 @@ namespace Veldazo
             string sql = GetBaseSelectSql();
             sql = sql + " WHERE V7Tax.Oid=" + oid + " ";
             CommonService commonService = ClientApplicationManager.Instance.Factory.GetCommonService();
-            DataSet dataSetDataValuePair = commonService.GetDataSetFromSql(sql);
-            if (dataSetDataValuePair != null
+            DataSet dataSet = commonService.GetDataSetFromSql(sql);
+            if (dataSet != null
                     &&
-                (dataSetDataValuePair.Tables[0].Rows.Count == 1))
+                (dataSet.Tables[0].Rows.Count == 1))
             {
-                DataRow row = dataSetDataValuePair.Tables[0].Rows[0];
-                TaxDR fromRow = new TaxDR(browseRow);
-                TaxDR toRow = new TaxDR(row);
-                fromRow.Active = toRow.Active;
-                fromRow.Code = toRow.Code;
-                fromRow.Description = toRow.Description;
+                DataRow row = dataSet.Tables[0].Rows[0];
+                TaxDR toRow = new TaxDR(browseRow);
+                TaxDR fromRow = new TaxDR(row);
+                toRow.Active = fromRow.Active;
+                toRow.Code = fromRow.Code;
+                toRow.Description = fromRow.Description;
             }
 
             foreach (DataGridViewRow row in dataGridViewBase1.Rows)
