@@ -401,10 +401,8 @@ namespace Veldazo
                     if (err.Message.ToUpper().Contains("V7TAX") &&
                         err.Message.ToUpper().Contains("NOT FOUND"))
                     {
-                        Exception exc = new Exception(
+                        throw new Exception(
                         "Your Tax details have not been set up.  This has to be done by your wholesaler.  Please contact them directly.");
-
-                        throw exc;
                     }
                     else
                     {
@@ -823,7 +821,7 @@ namespace Veldazo
                 editForm.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
 
                 editForm.MaximiseHeight = true;
-                System.Windows.Forms.DialogResult res = editForm.ShowDialog();
+                editForm.ShowDialog();
             }
             catch (Exception err)
             {

@@ -120,7 +120,6 @@ namespace Veldazo
         private void DoDownload(string webFileName,String localFileName)
         {
             DisableDownloadButtons();
-            DateTime Start = DateTime.Now;
             backgroundWorker_Download.RunWorkerAsync(webFileName + "\t" + localFileName);
             while (backgroundWorker_Download.IsBusy)
             {
@@ -142,7 +141,6 @@ namespace Veldazo
                 
                 string webFileName = fileArgument[0];
                 string localFileName = fileArgument[1];
-                UriBuilder BaseUri = new UriBuilder();
                 string WebServiceBase = cService.GetWebServiceApplicationBase();
                 string webUri = System.Security.Policy.Site.CreateFromUrl(WebServiceBase).Name;
                 webUri = WebServiceBase + "export/"+webFileName;
@@ -184,9 +182,7 @@ namespace Veldazo
                     throw new Exception("Web Site Not Responding");
                 }
 
-                string StatusDescription = WebDownloadResponse.StatusDescription.ToString();
                 Int64 TotalBytes = WebDownloadResponse.ContentLength;
-                string ContentEncoding = WebDownloadResponse.ContentEncoding;
                 
                 base.Invoke(new UpdateProgessCallback(this.UpdateProgress), 0, 0, "Getting Response");
                 StreamResponse = WebDownloadResponse.GetResponseStream();
@@ -206,7 +202,6 @@ namespace Veldazo
                     {
                         StreamLocal.Write(downloadBuffer, 0, bytesSize);
                     };
-                    int PercentProgress = Convert.ToInt32((StreamLocal.Length ) * 100 / TotalBytes);
                     if(!bw.CancellationPending)
                         base.Invoke(new UpdateProgessCallback(this.UpdateProgress), StreamLocal.Length, TotalBytes,"");
                 }

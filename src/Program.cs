@@ -96,7 +96,6 @@ namespace Veldazo
                 CAM.Factory = wsFactory;
 
                 CAM.Login(userCode, password, "", "", "", DatabaseName);
-                int check = ClientApplicationManager.Instance.AccountOid;
 
                 if (rememberMe) SetRememberMeDetails(DatabaseName, userCode, password, hostName, proxyUserID, proxyPassword, rememberMe);
             }

@@ -41,7 +41,7 @@ namespace Veldazo
 
                 if (AcceptHandler != null)
                 {
-                    AcceptHandler((object)returnSet);
+                    AcceptHandler(returnSet);
                 }
 
                 return true;
@@ -85,7 +85,7 @@ namespace Veldazo
                 {
                     if (CancelHandler != null)
                     {
-                        CancelHandler((object)DataSet);
+                        CancelHandler(DataSet);
                     }
 
                     return true;
@@ -163,9 +163,6 @@ namespace Veldazo
 
                     throw new Exception("Your New Passwords were not an exact match. Please Re-enter both");
                 }
-
-                int tradeOid = ClientApplicationManager.Instance.AccountOid;
-                int userOid = ClientApplicationManager.Instance.UserOid;
 
                 TradeDesktopService tService = ClientApplicationManager.Instance.Factory.GetTradeDesktopService();
 

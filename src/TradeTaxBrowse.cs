@@ -300,7 +300,6 @@ namespace Veldazo
             foreach (DataGridViewRow row in dataGridViewBase1.Rows)
             {
                 DataRowView dataRowView = (DataRowView)row.DataBoundItem;
-                DataView dataView = dataRowView.DataView;
                 if (dataRowView.Row == browseRow)
                 {
                     //Gotcha
@@ -330,8 +329,7 @@ namespace Veldazo
             if (row == null)
                 return null;
 
-            TaxDR TaxDR = new TaxDR(row);
-            return TaxDR;
+            return new TaxDR(row);
 
         }
         #endregion

@@ -41,7 +41,7 @@ namespace Veldazo
 
                 if (AcceptHandler != null)
                 {
-                    AcceptHandler((object)returnSet);
+                    AcceptHandler(returnSet);
                 }
 
                 return true;
